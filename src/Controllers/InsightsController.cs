@@ -1,0 +1,22 @@
+using System;
+using System.Web.Mvc;
+using EVVEVAN.Web.UI.Helpers;
+using EVVEVAN.Web.UI.Model.Insights;
+
+namespace EVVEVAN.Web.UI.Controllers
+{
+	// Enables lean (as possible) logging of critical errors and shallow insight into the webapps configuration
+	public class InsightsController : Controller
+	{
+		
+		public ActionResult Index(System.Reflection.Assembly mainAssembly)
+		{
+			var vm = new InsightsModel()
+			{
+				Errors = Insights.Errors,
+				Version = Helpers.Helpers.VersionString(mainAssembly),
+			};
+			return View(vm);
+		}
+	}
+}
