@@ -43,7 +43,7 @@ namespace EVVEVAN.Web.UI.Controllers
 		public static void RegisterRoute(RouteCollection routes, Assembly originAssembly)
 		{
 			routes.MapRoute("Insights", "insights",
-				new { controller = "insights", action = "index", originAssembly, namespaces = new[] { typeof(InsightsController).Namespace } });
+				new { controller = "insights", action = "index", mainAssembly = originAssembly, namespaces = new[] { typeof(InsightsController).Namespace } });
 		}
 	}
 }

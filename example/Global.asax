@@ -1,0 +1,1 @@
+<%@ Application Inherits="EVVEVAN.Web.UI.Example.MvcApplication" Language="C#" %>

@@ -1,0 +1,39 @@
+using Xunit;
+
+namespace EVVEVAN.Web.UI.Tests
+{
+	// J2 and J3 through the running example site: /insights is the view embedded in the library.
+	[Collection("ExampleSite")]
+	public class InsightsTests
+	{
+		private readonly ExampleSite _site;
+
+		public InsightsTests(ExampleSite site)
+		{
+			_site = site;
+		}
+
+		[Fact]
+		public void InsightsShowsTheSiteVersionAndAFailedRequest()
+		{
+			_site.Get("/nope/x?a=1", "10.9.8.7", acceptError: true);
+			var page = _site.Get("/insights");
+			Assert.Contains("2.3.4.0 (2.3.4", page);
+			Assert.Contains("<td>GET /nope/x?a=1</td>", page);
+			Assert.Contains("<td>10.9.8.7</td>", page);
+			Assert.Contains("HttpException: The controller for path", page);
+		}
+
+		[Fact]
+		public void InsightsKeepsTheNewestErrorsAndTheConnectionAddressWithoutHeader()
+		{
+			for (var n = 0; n < 27; n++)
+				_site.Get("/gone?n=" + n, acceptError: true);
+			var page = _site.Get("/insights");
+			Assert.DoesNotContain("<td>GET /gone?n=0</td>", page);
+			Assert.Contains("<td>GET /gone?n=1</td>", page);
+			Assert.Contains("<td>GET /gone?n=26</td>", page);
+			Assert.Contains("<td>127.0.0.1</td>", page);
+		}
+	}
+}
