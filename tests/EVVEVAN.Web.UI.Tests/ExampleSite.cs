@@ -35,10 +35,13 @@ namespace EVVEVAN.Web.UI.Tests
 			_run.ErrorDataReceived += (s, e) => { };
 			_run.BeginOutputReadLine();
 			_run.BeginErrorReadLine();
+			// Until fastcgi-mono-server4 answers, nginx refuses or says 502; any other answer means the site is up.
 			for (var deadline = DateTime.Now.AddMinutes(4); ; Thread.Sleep(1000))
 			{
 				try { Get("/"); return; }
+				catch (WebException e) when (e.Response != null && ((HttpWebResponse)e.Response).StatusCode != HttpStatusCode.BadGateway) { return; }
 				catch (WebException) when (DateTime.Now < deadline && !_run.HasExited) { }
+				catch { Dispose(); throw; }
 			}
 		}
 

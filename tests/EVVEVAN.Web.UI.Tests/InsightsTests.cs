@@ -25,15 +25,16 @@ namespace EVVEVAN.Web.UI.Tests
 		}
 
 		[Fact]
-		public void InsightsKeepsTheNewestErrorsAndTheConnectionAddressWithoutHeader()
+		public void InsightsKeepsTheNewestErrorsAndReadsTheClientIp()
 		{
 			for (var n = 0; n < 27; n++)
 				_site.Get("/gone?n=" + n, acceptError: true);
+			_site.Get("/v6", "::1", acceptError: true);
 			var page = _site.Get("/insights");
-			Assert.DoesNotContain("<td>GET /gone?n=0</td>", page);
-			Assert.Contains("<td>GET /gone?n=1</td>", page);
-			Assert.Contains("<td>GET /gone?n=26</td>", page);
-			Assert.Contains("<td>127.0.0.1</td>", page);
+			Assert.DoesNotContain("<td>GET /gone?n=1</td>", page);
+			Assert.Contains("<td>GET /gone?n=2</td>", page);
+			Assert.Matches(@"GET /gone\?n=26</td>\s*<td>127\.0\.0\.1</td>", page);
+			Assert.Matches(@"GET /v6</td>\s*<td>127\.0\.0\.1</td>", page);
 		}
 	}
 }
