@@ -47,13 +47,11 @@ namespace EVVEVAN.Web.UI.Tests
 			Assert.Equal("<meta name=\"site\" />", new Dictionary<string, string> { { "name", "site" } }.GetMetaTag().ToString());
 		}
 
+		private static readonly HtmlHelper<object> Html = null;
+
 		private static CombineLayoutSection Section(int width, params int[] spans)
 		{
-			return new CombineLayoutSection
-			{
-				SpanWidth = width,
-				Items = spans.Select(s => new CombineLayoutItem { SpanSize = s, ContentDelegate = () => new HtmlString("x" + s) }).ToList()
-			};
+			return Html.LayoutColumn(width, spans.Select(s => Html.LayoutItem(s, new HtmlString("x" + s))).ToArray());
 		}
 
 		[Fact]
