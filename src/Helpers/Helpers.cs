@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Web;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using EVVEVAN.Web.UI.ViewConfig;
@@ -75,8 +76,8 @@ namespace EVVEVAN.Web.UI.Helpers
                 // the generic tag is built from the dictionary.
                 foreach (var attribute in dictionary.Where(attribute => attribute.Key == "content"))
                 {
-                    // The content value is concatenated into the markup without encoding.
-                    return new MvcHtmlString("<meta name=\"site\" content=\"" + attribute.Value + " | EVVEVAN\">");
+                    // The content value is HTML-encoded before it is concatenated into the markup.
+                    return new MvcHtmlString("<meta name=\"site\" content=\"" + HttpUtility.HtmlEncode(attribute.Value) + " | EVVEVAN\">");
                 }
             }
             

@@ -45,6 +45,7 @@ namespace EVVEVAN.Web.UI.Tests
 			Assert.Equal("<meta name=\"copyright\" content=\"© EVVEVAN\">", new Dictionary<string, string> { { "name", "copyright" } }.GetMetaTag().ToString());
 			Assert.Equal("<meta name=\"site\" content=\"Sporten | EVVEVAN\">", new Dictionary<string, string> { { "name", "site" }, { "content", "Sporten" } }.GetMetaTag().ToString());
 			Assert.Equal("<meta name=\"site\" />", new Dictionary<string, string> { { "name", "site" } }.GetMetaTag().ToString());
+			Assert.Equal("<meta name=\"site\" content=\"Sport &amp; &quot;Spil&quot; | EVVEVAN\">", new Dictionary<string, string> { { "name", "site" }, { "content", "Sport & \"Spil\"" } }.GetMetaTag().ToString());
 		}
 
 		private static readonly HtmlHelper<object> Html = null;
