@@ -1,3 +1,7 @@
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
+using EVVEVAN.Web.UI.Helpers;
 using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
@@ -35,6 +39,27 @@ namespace EVVEVAN.Web.UI.Tests
 			Assert.Contains("<td>GET /gone?n=2</td>", page);
 			Assert.Matches(@"GET /gone\?n=26</td>\s*<td>127\.0\.0\.1</td>", page);
 			Assert.Matches(@"GET /v6</td>\s*<td>127\.0\.0\.1</td>", page);
+		}
+
+		/// <summary>A request from the given address that carries an X-Client-IP header.</summary>
+		private sealed class RequestFrom : SimpleWorkerRequest
+		{
+			private readonly string _address;
+
+			public RequestFrom(string address) : base("/", Path.GetTempPath(), "x", "", TextWriter.Null)
+			{
+				_address = address;
+			}
+
+			public override string GetRemoteAddress() { return _address; }
+
+			public override string[][] GetUnknownRequestHeaders() { return new[] { new[] { "X-Client-IP", "10.9.8.7" } }; }
+		}
+
+		[Fact]
+		public void ClientIpHeaderIsTakenOnlyFromAProxyOnThisMachine()
+		{
+			Assert.Equal("192.0.2.7", new HttpContext(new RequestFrom("192.0.2.7")).Request.GetClientIp());
 		}
 	}
 }
