@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Web.Mvc;
 using EVVEVAN.Web.UI.ViewConfig;
 
@@ -130,7 +131,7 @@ namespace EVVEVAN.Web.UI.Extensions
 			if (ratioClassName == "")
 			{
 				ratioClassName = GetArbitraryRatioClassName(htmlHelper, width, height);
-				result = ".js .image-wrap." + ratioClassName + ":after {padding-bottom: " + ((float)(height) / (float)(width) * 100) + "%;}";
+				result = ".js .image-wrap." + ratioClassName + ":after {padding-bottom: " + ((float)(height) / (float)(width) * 100).ToString(CultureInfo.InvariantCulture) + "%;}";
 			}
 			return result;
 		}

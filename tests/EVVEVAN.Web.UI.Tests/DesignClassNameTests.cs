@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using System.Web.Mvc;
 using EVVEVAN.Web.UI.Extensions;
 using EVVEVAN.Web.UI.Model;
@@ -56,6 +58,10 @@ namespace EVVEVAN.Web.UI.Tests
 			Assert.Equal("", Html.GetRatioClassName(500, 100));
 			Assert.Equal("", Html.GetArbitraryRatioCSS(400, 400));
 			Assert.Equal(".js .image-wrap.ratio-500-100:after {padding-bottom: 20%;}", Html.GetArbitraryRatioCSS(500, 100));
+			var culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("da-DK");
+			try { Assert.Equal(".js .image-wrap.ratio-800-100:after {padding-bottom: 12.5%;}", Html.GetArbitraryRatioCSS(800, 100)); }
+			finally { Thread.CurrentThread.CurrentCulture = culture; }
 		}
 
 		[Fact]
