@@ -17,10 +17,13 @@ namespace EVVEVAN.Web.UI.Controllers
 
 		public static void LogError(Error error)
 		{
-			// Keep an cap on the number of errors. 25 should be enough for debugging purposes
-			if (Errors.Count > 25) Errors.RemoveAt(0);
+			lock (Errors)
+			{
+				// Keep an cap on the number of errors. 25 should be enough for debugging purposes
+				if (Errors.Count > 25) Errors.RemoveAt(0);
 			
-			Errors.Add(error);
+				Errors.Add(error);
+			}
 		}
 
 		public static void HandleError(HttpApplication application)

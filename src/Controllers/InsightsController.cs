@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Web.Mvc;
 using EVVEVAN.Web.UI.Helpers;
 using EVVEVAN.Web.UI.Model.Insights;
@@ -11,9 +13,11 @@ namespace EVVEVAN.Web.UI.Controllers
 		
 		public ActionResult Index(System.Reflection.Assembly mainAssembly)
 		{
+			IEnumerable<Error> errors;
+			lock (Insights.Errors) errors = Insights.Errors.ToList();
 			var vm = new InsightsModel()
 			{
-				Errors = Insights.Errors,
+				Errors = errors,
 				Version = Helpers.Helpers.VersionString(mainAssembly),
 			};
 			return View(vm);

@@ -28,21 +28,16 @@ namespace EVVEVAN.Web.UI.Helpers
 
         public static string GetShortedDateTime(DateTime dateTime)
         {
-            // The threshold is the time elapsed since midnight, so this test asks whether dateTime
-            // falls within today. Example: at 14:30 anything less than 14h30m old shows only the
-            // time.
+            // This test asks whether dateTime, in local time as it is shown, falls within today.
             DateTime dateTimeNow = DateTime.Now;
-            var timeToday = new TimeSpan(0, dateTimeNow.Hour, dateTimeNow.Minute, 0);
-            if ((dateTimeNow - dateTime) < timeToday)
+            if (dateTime.ToLocalTime().Date == dateTimeNow.Date)
             {
-                // A future dateTime gives a negative difference, which is also below the
-                // threshold, so it shows only the time as well.
                 return string.Format("kl. {0:HH:mm}",dateTime.ToLocalTime());
             }
             else
                 return string.Format("{0:dd}. {1} {0:yyyy} kl. {0:HH:mm}", 
                     dateTime.ToLocalTime(), 
-                    MonthShorts[dateTime.Month - 1]);
+                    MonthShorts[dateTime.ToLocalTime().Month - 1]);
         }
 
         public static string GetTime(this HtmlHelper helper, DateTime dateTime)
@@ -78,8 +73,8 @@ namespace EVVEVAN.Web.UI.Helpers
             // DateTime.MinValue is treated as unset and renders as an empty string.
             if (dateTime != DateTime.MinValue)
             {
-                // The output is in UTC and has a space between date and time.
-                html5dateTime = String.Format("{0:yyyy-MM-dd} {0:HH:mm}", dateTime.ToUniversalTime());
+                // The output is in UTC, marked with Z, and has a space between date and time.
+                html5dateTime = String.Format("{0:yyyy-MM-dd} {0:HH:mm}Z", dateTime.ToUniversalTime());
             }
             return html5dateTime;
         }

@@ -83,9 +83,8 @@ namespace EVVEVAN.Web.UI.Model
                 }
                 else
                 {
-                    // The check looks for "dr.dk" anywhere in the Url, including the path or the
-                    // query, and not only in the host.
-                    if (Url.Contains("dr.dk"))
+                    // Only the host counts: dr.dk itself or one of its subdomains is internal.
+                    if (Source == "dr.dk" || Source.EndsWith(".dr.dk"))
                         return false;
                     return true;
                 }

@@ -58,7 +58,7 @@ namespace EVVEVAN.Web.UI.Tests
 		public void Html5DateIsUniversalAndEmptyWhenUnset()
 		{
 			var utc = new DateTime(2020, 1, 6, 14, 30, 0, DateTimeKind.Utc);
-			Assert.Equal("2020-01-06 14:30", DateTimeHelper.Html5DateTime(null, utc));
+			Assert.Equal("2020-01-06 14:30Z", DateTimeHelper.Html5DateTime(null, utc));
 			Assert.Equal("", DateTimeHelper.Html5DateTime(null, DateTime.MinValue));
 		}
 	}

@@ -51,8 +51,8 @@ namespace EVVEVAN.Web.UI.Model.ArticleComponents
 
         /// <summary>
         /// Urls without an http or https scheme count as external only when they contain no slash
-        /// and do not mention newsroom.example. Scheme urls are external unless they contain
-        /// newsroom.example.
+        /// and do not mention newsroom.example. Scheme urls are external unless their host is
+        /// newsroom.example or one of its subdomains.
         /// </summary>
         public bool IsExternal
         {
@@ -68,7 +68,7 @@ namespace EVVEVAN.Web.UI.Model.ArticleComponents
                         return true;
                     else
                         return false;
-                } else if (Url.Contains("newsroom.example"))
+                } else if (Source == "newsroom.example" || Source.EndsWith(".newsroom.example"))
                 {
                     return false;
                 }
