@@ -4,7 +4,7 @@ using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
 {
-	// J12: Danish dates, computed from DateTime.Now so that they pass on any day.
+	// Danish dates, computed from DateTime.Now so that they pass on any day.
 	public class DateTimeHelperTests
 	{
 		private static readonly DateTime Today = DateTime.Now.Date.AddHours(9).AddMinutes(5);

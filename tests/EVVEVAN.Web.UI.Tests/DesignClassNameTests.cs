@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
 {
-	// J11: the class names of the design; these helpers never touch the HtmlHelper.
+	// The class names of the design; these helpers never touch the HtmlHelper.
 	public class DesignClassNameTests
 	{
 		private static readonly HtmlHelper<object> Html = null;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
 {
-	// J4-J10 through the example site's page, whose parts render the library's embedded views.
+	// The layout helpers through the example site's page, whose parts render the library's embedded views.
 	[Collection("ExampleSite")]
 	public class HelperViewTests
 	{

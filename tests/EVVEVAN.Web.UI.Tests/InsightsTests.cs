@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
 {
-	// J2 and J3 through the running example site: /insights is the view embedded in the library.
+	// The Insights page and its error log through the running example site: /insights is the view embedded in the library.
 	[Collection("ExampleSite")]
 	public class InsightsTests
 	{

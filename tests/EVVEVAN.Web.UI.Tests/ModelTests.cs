@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
 {
-	// J14: the rules of the model.
+	// The rules of the model.
 	public class ModelTests
 	{
 		[Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace EVVEVAN.Web.UI.Tests
 {
-	// J13 and the combine layout's markup rules (J10) that need no view.
+	// The page helpers and the combine layout's markup rules that need no view.
 	public class PageHelperTests
 	{
 		[Fact]
