@@ -71,11 +71,10 @@ namespace EVVEVAN.Web.UI.Extensions
 
 		private TagBuilder GetChildTagBuilder(CombineLayoutItem item)
 		{
-			var tagBuilder = new TagBuilder(GetChildTag())
+			return new TagBuilder(GetChildTag())
 			{
 				InnerHtml = item.ContentDelegate().ToString()
 			};
-			return tagBuilder;
 		}
 
 		private static void AssertGridValidity(int spanWidth, IEnumerable<int> spanSizes)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Web.Mvc;
@@ -13,7 +14,7 @@ namespace EVVEVAN.Web.UI.Extensions
 		public static string HeadingEnumToClassName<TModel>(this HtmlHelper<TModel> htmlHelper, HeadingStyleEnum headingEnum, string defaultSuffix)
 		{
 			string classSuffix = defaultSuffix;
-			var className = HeadingStyleEnum.GetName(typeof(HeadingStyleEnum), (int)headingEnum);
+			var className = Enum.GetName(typeof(HeadingStyleEnum), headingEnum);
 			if (className != null)
 			{
 				classSuffix = className.ToLower();
@@ -131,7 +132,7 @@ namespace EVVEVAN.Web.UI.Extensions
 			if (ratioClassName == "")
 			{
 				ratioClassName = GetArbitraryRatioClassName(htmlHelper, width, height);
-				result = ".js .image-wrap." + ratioClassName + ":after {padding-bottom: " + ((float)(height) / (float)(width) * 100).ToString(CultureInfo.InvariantCulture) + "%;}";
+				result = ".js .image-wrap." + ratioClassName + ":after {padding-bottom: " + ((float)height / width * 100).ToString(CultureInfo.InvariantCulture) + "%;}";
 			}
 			return result;
 		}

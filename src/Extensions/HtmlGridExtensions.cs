@@ -150,11 +150,8 @@ namespace EVVEVAN.Web.UI.Extensions
             TagBuilder tagBuilder = new TagBuilder("div");
             // Example: spanSize 4 gives class "span-4".
             tagBuilder.AddCssClass("span-"+spanSize);
-            var mvcHtmlStrings =
-                items.Select(a => a);
-            
             // InnerHtml is set unencoded, so the items must already be safe HTML.
-            tagBuilder.InnerHtml = string.Join(Environment.NewLine, mvcHtmlStrings);
+            tagBuilder.InnerHtml = string.Join(Environment.NewLine, items.Select(a => a));
 
             return new MvcHtmlString(tagBuilder.ToString());
         }
@@ -176,10 +173,7 @@ namespace EVVEVAN.Web.UI.Extensions
 
             TagBuilder tagBuilder = new TagBuilder("div");
             tagBuilder.AddCssClass("combine-layout");
-            var mvcHtmlStrings =
-                columns.Select(a => a);
-            
-            tagBuilder.InnerHtml = string.Join(Environment.NewLine, mvcHtmlStrings);
+            tagBuilder.InnerHtml = string.Join(Environment.NewLine, columns.Select(a => a));
 
             return new MvcHtmlString(tagBuilder.ToString());
         }
@@ -198,10 +192,7 @@ namespace EVVEVAN.Web.UI.Extensions
         {
             TagBuilder tagBuilder = new TagBuilder("div");
             tagBuilder.AddCssClass("span-" + spanSize);
-            var mvcHtmlStrings =
-                columns.Select(a => a);
-
-            tagBuilder.InnerHtml = string.Join(Environment.NewLine, mvcHtmlStrings);
+            tagBuilder.InnerHtml = string.Join(Environment.NewLine, columns.Select(a => a));
 
             // The markup is built even when disabled and then replaced with an empty string.
             return new MvcHtmlString(enabled ? tagBuilder.ToString() : string.Empty);

@@ -29,8 +29,7 @@ namespace EVVEVAN.Web.UI.Helpers
         public static string GetShortedDateTime(DateTime dateTime)
         {
             // This test asks whether dateTime, in local time as it is shown, falls within today.
-            DateTime dateTimeNow = DateTime.Now;
-            if (dateTime.ToLocalTime().Date == dateTimeNow.Date)
+            if (dateTime.ToLocalTime().Date == DateTime.Now.Date)
             {
                 return string.Format("kl. {0:HH:mm}",dateTime.ToLocalTime());
             }

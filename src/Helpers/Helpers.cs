@@ -39,8 +39,7 @@ namespace EVVEVAN.Web.UI.Helpers
                 // name.
                 foreach (PropertyDescriptor descriptor in TypeDescriptor.GetProperties(viewData))
                 {
-                    object obj = descriptor.GetValue(viewData);
-                    dict[descriptor.Name] = obj;
+                    dict[descriptor.Name] = descriptor.GetValue(viewData);
                 }
             }
 

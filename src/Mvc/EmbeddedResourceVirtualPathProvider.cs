@@ -46,8 +46,7 @@ namespace EVVEVAN.Web.UI.Mvc
         {
             // The key is built from a "." join of the segments, so two keys whose parts join to
             // the same dotted string share a hash code.
-            var hashCode = (_parts != null ? string.Join(".", _parts).GetHashCode() : 0);
-            return hashCode;
+            return _parts != null ? string.Join(".", _parts).GetHashCode() : 0;
         }
     }
 
@@ -103,8 +102,7 @@ namespace EVVEVAN.Web.UI.Mvc
         {
             var ourFile = VirtualPathUtility.ToAppRelative(virtualPath);
             // A file is reported as existing if it is embedded or if it is on disk.
-            var found = HasStreamFunc(ourFile) || base.FileExists(virtualPath);
-            return found;
+            return HasStreamFunc(ourFile) || base.FileExists(virtualPath);
         }
 
         public override VirtualFile GetFile(string virtualPath)
@@ -119,15 +117,12 @@ namespace EVVEVAN.Web.UI.Mvc
             // Throws KeyNotFoundException if the path is neither on disk nor embedded, so callers
             // must check FileExists first.
             var func = _views[key];
-            var file = new StreamFunctionResourceFile(virtualPath, func);
-            return file;
+            return new StreamFunctionResourceFile(virtualPath, func);
         }
 
         private bool HasStreamFunc(string virtualPath)
         {
-            var key = GetResourceKey(virtualPath);
-            var found = _views.ContainsKey(key);
-            return found;
+            return _views.ContainsKey(GetResourceKey(virtualPath));
         }
 
         private static EmbeddedResourceKey GetResourceKey(string virtualPath)
@@ -137,8 +132,7 @@ namespace EVVEVAN.Web.UI.Mvc
             // in the path matches a folder separator in the resource name.
             var parts = virtualPath.Split('.', '/');
             var searchParts = parts.Where(a => a.Length > 0).Select(a => a.ToLower());
-            var key = new EmbeddedResourceKey(searchParts);
-            return key;
+            return new EmbeddedResourceKey(searchParts);
         }
     }
 }
