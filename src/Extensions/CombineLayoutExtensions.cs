@@ -148,7 +148,7 @@ namespace EVVEVAN.Web.UI.Extensions
 																												int SpanSize,
 																												IEnumerable<ArticleListItem> items, params ItemBaseViewConf[] configs)
 		{
-			var itemArray = new List<CombineLayoutItem>();
+			var layoutItems = new List<CombineLayoutItem>();
 			int index = 0;
 			var configArr = configs.ToArray();
 			int count = configArr.Count();
@@ -158,14 +158,14 @@ namespace EVVEVAN.Web.UI.Extensions
 				var myItem = item;
 				var conf = index < count ? configArr[index] : lastConf;
 				index++;
-				itemArray.Add(new CombineLayoutItem
+				layoutItems.Add(new CombineLayoutItem
 				{
 					ContentDelegate = () => htmlHelper.PartialWithViewData(conf.View, myItem, conf),
 					SpanSize = conf.SpanSize
 				});
 
 			}
-			return new CombineLayoutSection { Items = itemArray, SpanWidth = SpanSize };
+			return new CombineLayoutSection { Items = layoutItems, SpanWidth = SpanSize };
 		}
 
 	}

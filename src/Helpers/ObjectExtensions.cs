@@ -7,11 +7,11 @@ namespace EVVEVAN.Web.UI.Helpers
     {
         public static IDictionary<string, object> ToDictionary(this object data)
         {
-            BindingFlags publicAttributes = BindingFlags.Instance | BindingFlags.Public;
+            BindingFlags bindingFlags = BindingFlags.Instance | BindingFlags.Public;
             Dictionary<string, object> dictionary = new Dictionary<string, object>();
             // Indexed properties would need arguments to read; GetValue with null covers only
             // ordinary properties.
-            foreach (var propertyInfo in data.GetType().GetProperties(publicAttributes))
+            foreach (var propertyInfo in data.GetType().GetProperties(bindingFlags))
             {
                 if (propertyInfo.CanRead)
                 {

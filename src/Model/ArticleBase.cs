@@ -30,7 +30,7 @@ namespace EVVEVAN.Web.UI.Model
 
             // The patterns are applied as case-insensitive regular expressions, and the first
             // match wins.
-            _reviewPattern = ReviewPatterns.FirstOrDefault(folder => Regex.IsMatch(ReviewPath, folder, RegexOptions.IgnoreCase));
+            _reviewPattern = ReviewPatterns.FirstOrDefault(pattern => Regex.IsMatch(ReviewPath, pattern, RegexOptions.IgnoreCase));
             
             return _reviewPattern != null;
         }

@@ -76,8 +76,8 @@ namespace EVVEVAN.Web.UI.Model
                 {
                     // A Url without a scheme counts as internal if it contains a slash or "dr.dk".
                     // A bare word with neither counts as external.
-                    var s = Url.Split('/');
-                    if (s.Length > 1 || Url.Contains("dr.dk"))
+                    var urlArray = Url.Split('/');
+                    if (urlArray.Length > 1 || Url.Contains("dr.dk"))
                         return false;
                     return true;
                 }

@@ -100,9 +100,9 @@ namespace EVVEVAN.Web.UI.Mvc
 
         public override bool FileExists(string virtualPath)
         {
-            var ourFile = VirtualPathUtility.ToAppRelative(virtualPath);
+            var appRelativePath = VirtualPathUtility.ToAppRelative(virtualPath);
             // A file is reported as existing if it is embedded or if it is on disk.
-            return HasStreamFunc(ourFile) || base.FileExists(virtualPath);
+            return HasStreamFunc(appRelativePath) || base.FileExists(virtualPath);
         }
 
         public override VirtualFile GetFile(string virtualPath)
@@ -112,8 +112,8 @@ namespace EVVEVAN.Web.UI.Mvc
             {
                 return base.GetFile(virtualPath);
             }
-            var ourFile = VirtualPathUtility.ToAppRelative(virtualPath);
-            var key = GetResourceKey(ourFile);
+            var appRelativePath = VirtualPathUtility.ToAppRelative(virtualPath);
+            var key = GetResourceKey(appRelativePath);
             // Throws KeyNotFoundException if the path is neither on disk nor embedded, so callers
             // must check FileExists first.
             var func = _views[key];
