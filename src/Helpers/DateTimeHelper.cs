@@ -29,14 +29,15 @@ namespace EVVEVAN.Web.UI.Helpers
         public static string GetShortedDateTime(DateTime dateTime)
         {
             // This test asks whether dateTime, in local time as it is shown, falls within today.
-            if (dateTime.ToLocalTime().Date == DateTime.Now.Date)
+            var localTime = dateTime.ToLocalTime();
+            if (localTime.Date == DateTime.Now.Date)
             {
-                return string.Format("kl. {0:HH:mm}",dateTime.ToLocalTime());
+                return string.Format("kl. {0:HH:mm}",localTime);
             }
             else
                 return string.Format("{0:dd}. {1} {0:yyyy} kl. {0:HH:mm}", 
-                    dateTime.ToLocalTime(), 
-                    MonthShorts[dateTime.ToLocalTime().Month - 1]);
+                    localTime, 
+                    MonthShorts[localTime.Month - 1]);
         }
 
         public static string GetTime(this HtmlHelper helper, DateTime dateTime)
